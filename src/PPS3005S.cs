@@ -266,4 +266,25 @@ namespace CA19303D11User
             fileFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         }
     }
+    /// <summary>
+    /// 工作狀態
+    /// </summary>
+    public enum WorkState
+    {
+        CriterionOutput
+    }
+    /// <summary>
+    /// 連接模式
+    /// </summary>
+    public enum Join
+    {
+        zhengchang
+    }
+    /// <summary>
+    /// 語言
+    /// </summary>
+    public enum Language
+    {
+        简体中文
+    }
 }
