@@ -263,7 +263,7 @@ namespace CA19303D11User
         {
             // The settings file is expected in the user's documents folder, which is combined with
             // fileName.
-            fileFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            fileFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         }
     }
     /// <summary>
