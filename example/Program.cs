@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using CA19303D11User;
 
 namespace CA19303D11User.Example
 {

@@ -1,5 +1,4 @@
 using System;
-using CA19303D11User;
 using Xunit;
 
 namespace CA19303D11User.Tests
